@@ -1,0 +1,301 @@
+#pragma warning disable 1591
+
+using System;
+using Android.Runtime;
+
+namespace Com.Pelteno.Softwarekeyjsevaluator {
+	[global::Android.Runtime.Register ("com/pelteno/softwarekeyjsevaluator/JavaScriptInterface", DoNotGenerateAcw=true)]
+	public class JavaScriptInterface : global::Java.Lang.Object {
+		internal static new IntPtr java_class_handle;
+		internal static new IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/pelteno/softwarekeyjsevaluator/JavaScriptInterface", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (JavaScriptInterface); }
+		}
+
+		protected JavaScriptInterface (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		static IntPtr id_ctor_Lcom_pelteno_softwarekeyjsevaluator_interfaces_CallJavaResultInterface_;
+		[global::Android.Runtime.Register (".ctor", "(Lcom/pelteno/softwarekeyjsevaluator/interfaces/CallJavaResultInterface;)V", "")]
+		public unsafe JavaScriptInterface (global::Com.Pelteno.Softwarekeyjsevaluator.Interfaces.ICallJavaResultInterface p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				if (GetType () != typeof (JavaScriptInterface)) {
+					SetHandle (
+							JNIEnv.StartCreateInstance (GetType (), "(Lcom/pelteno/softwarekeyjsevaluator/interfaces/CallJavaResultInterface;)V", new JValue (p0)),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(Lcom/pelteno/softwarekeyjsevaluator/interfaces/CallJavaResultInterface;)V", new JValue (p0));
+					return;
+				}
+
+				if (id_ctor_Lcom_pelteno_softwarekeyjsevaluator_interfaces_CallJavaResultInterface_ == IntPtr.Zero)
+					id_ctor_Lcom_pelteno_softwarekeyjsevaluator_interfaces_CallJavaResultInterface_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/pelteno/softwarekeyjsevaluator/interfaces/CallJavaResultInterface;)V");
+				SetHandle (
+						JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_pelteno_softwarekeyjsevaluator_interfaces_CallJavaResultInterface_, new JValue (p0)),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_pelteno_softwarekeyjsevaluator_interfaces_CallJavaResultInterface_, new JValue (p0));
+			} finally {
+			}
+		}
+
+		static Delegate cb_returnResultToJava_Ljava_lang_String_I;
+#pragma warning disable 0169
+		static Delegate GetReturnResultToJava_Ljava_lang_String_IHandler ()
+		{
+			if (cb_returnResultToJava_Ljava_lang_String_I == null)
+				cb_returnResultToJava_Ljava_lang_String_I = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, int>) n_ReturnResultToJava_Ljava_lang_String_I);
+			return cb_returnResultToJava_Ljava_lang_String_I;
+		}
+
+		static void n_ReturnResultToJava_Ljava_lang_String_I (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, int p1)
+		{
+			global::Com.Pelteno.Softwarekeyjsevaluator.JavaScriptInterface __this = global::Java.Lang.Object.GetObject<global::Com.Pelteno.Softwarekeyjsevaluator.JavaScriptInterface> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.ReturnResultToJava (p0, p1);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_returnResultToJava_Ljava_lang_String_I;
+		[global::Android.Runtime.Register ("returnResultToJava", "(Ljava/lang/String;I)V", "GetReturnResultToJava_Ljava_lang_String_IHandler")]
+		public virtual unsafe void ReturnResultToJava (string p0, int p1)
+		{
+			if (id_returnResultToJava_Ljava_lang_String_I == IntPtr.Zero)
+				id_returnResultToJava_Ljava_lang_String_I = JNIEnv.GetMethodID (class_ref, "returnResultToJava", "(Ljava/lang/String;I)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_returnResultToJava_Ljava_lang_String_I, new JValue (native_p0), new JValue (p1));
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "returnResultToJava", "(Ljava/lang/String;I)V"), new JValue (native_p0), new JValue (p1));
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
+
+	}
+}
+
+namespace Com.Pelteno.Softwarekeyjsevaluator.Interfaces {
+	[global::Android.Runtime.Register ("com/pelteno/softwarekeyjsevaluator/interfaces/JsEvaluatorInterface", DoNotGenerateAcw=true)]
+	internal class IJsEvaluatorInterfaceInvoker : global::Java.Lang.Object, IJsEvaluatorInterface {
+
+		static IntPtr java_class_ref = JNIEnv.FindClass ("com/pelteno/softwarekeyjsevaluator/interfaces/JsEvaluatorInterface");
+
+		IntPtr class_ref;
+
+		public static new IJsEvaluatorInterface GetObject (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return global::Java.Lang.Object.GetObject<IJsEvaluatorInterface> (handle, transfer);
+		}
+
+		static IntPtr Validate (IntPtr handle)
+		{
+			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+						JNIEnv.GetClassNameFromInstance (handle), "com.pelteno.softwarekeyjsevaluator.interfaces.JsEvaluatorInterface"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		public IJsEvaluatorInterfaceInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
+			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
+			JNIEnv.DeleteLocalRef (local_ref);
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return this.class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (IJsEvaluatorInterfaceInvoker); }
+		}
+
+		static Delegate cb_callFunction_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_Ljava_lang_String_arrayLjava_lang_Object_;
+#pragma warning disable 0169
+		static Delegate GetCallFunction_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_Ljava_lang_String_arrayLjava_lang_Object_Handler ()
+		{
+			if (cb_callFunction_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_Ljava_lang_String_arrayLjava_lang_Object_ == null)
+				cb_callFunction_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_Ljava_lang_String_arrayLjava_lang_Object_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr>) n_CallFunction_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_Ljava_lang_String_arrayLjava_lang_Object_);
+			return cb_callFunction_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_Ljava_lang_String_arrayLjava_lang_Object_;
+		}
+
+		static void n_CallFunction_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_Ljava_lang_String_arrayLjava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2, IntPtr native_p3)
+		{
+			global::Com.Pelteno.Softwarekeyjsevaluator.Interfaces.IJsEvaluatorInterface __this = global::Java.Lang.Object.GetObject<global::Com.Pelteno.Softwarekeyjsevaluator.Interfaces.IJsEvaluatorInterface> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::Com.Pelteno.Softwarekeyjsevaluator.Interfaces.IJsCallback p1 = global::Java.Lang.Object.GetObject<global::Com.Pelteno.Softwarekeyjsevaluator.Interfaces.IJsCallback> (native_p1, JniHandleOwnership.DoNotTransfer);
+			string p2 = JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
+			global::Java.Lang.Object[] p3 = (global::Java.Lang.Object[]) JNIEnv.GetArray (native_p3, JniHandleOwnership.DoNotTransfer, typeof (global::Java.Lang.Object));
+			__this.CallFunction (p0, p1, p2, p3);
+			if (p3 != null)
+				JNIEnv.CopyArray (p3, native_p3);
+		}
+#pragma warning restore 0169
+
+		IntPtr id_callFunction_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_Ljava_lang_String_arrayLjava_lang_Object_;
+		public unsafe void CallFunction (string p0, global::Com.Pelteno.Softwarekeyjsevaluator.Interfaces.IJsCallback p1, string p2, params global::Java.Lang.Object[] p3)
+		{
+			if (id_callFunction_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_Ljava_lang_String_arrayLjava_lang_Object_ == IntPtr.Zero)
+				id_callFunction_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_Ljava_lang_String_arrayLjava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "callFunction", "(Ljava/lang/String;Lcom/pelteno/softwarekeyjsevaluator/interfaces/JsCallback;Ljava/lang/String;[Ljava/lang/Object;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			IntPtr native_p3 = JNIEnv.NewArray (p3);
+			JNIEnv.CallVoidMethod (Handle, id_callFunction_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_Ljava_lang_String_arrayLjava_lang_Object_, new JValue (native_p0), new JValue (p1), new JValue (native_p2), new JValue (native_p3));
+			JNIEnv.DeleteLocalRef (native_p0);
+			JNIEnv.DeleteLocalRef (native_p2);
+			if (p3 != null) {
+				JNIEnv.CopyArray (native_p3, p3);
+				JNIEnv.DeleteLocalRef (native_p3);
+			}
+		}
+
+		static Delegate cb_evaluate_Ljava_lang_String_;
+#pragma warning disable 0169
+		static Delegate GetEvaluate_Ljava_lang_String_Handler ()
+		{
+			if (cb_evaluate_Ljava_lang_String_ == null)
+				cb_evaluate_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_Evaluate_Ljava_lang_String_);
+			return cb_evaluate_Ljava_lang_String_;
+		}
+
+		static void n_Evaluate_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			global::Com.Pelteno.Softwarekeyjsevaluator.Interfaces.IJsEvaluatorInterface __this = global::Java.Lang.Object.GetObject<global::Com.Pelteno.Softwarekeyjsevaluator.Interfaces.IJsEvaluatorInterface> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.Evaluate (p0);
+		}
+#pragma warning restore 0169
+
+		IntPtr id_evaluate_Ljava_lang_String_;
+		public unsafe void Evaluate (string p0)
+		{
+			if (id_evaluate_Ljava_lang_String_ == IntPtr.Zero)
+				id_evaluate_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "evaluate", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			JNIEnv.CallVoidMethod (Handle, id_evaluate_Ljava_lang_String_, new JValue (native_p0));
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
+
+		static Delegate cb_evaluate_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_;
+#pragma warning disable 0169
+		static Delegate GetEvaluate_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_Handler ()
+		{
+			if (cb_evaluate_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_ == null)
+				cb_evaluate_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, IntPtr>) n_Evaluate_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_);
+			return cb_evaluate_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_;
+		}
+
+		static void n_Evaluate_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
+		{
+			global::Com.Pelteno.Softwarekeyjsevaluator.Interfaces.IJsEvaluatorInterface __this = global::Java.Lang.Object.GetObject<global::Com.Pelteno.Softwarekeyjsevaluator.Interfaces.IJsEvaluatorInterface> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::Com.Pelteno.Softwarekeyjsevaluator.Interfaces.IJsCallback p1 = global::Java.Lang.Object.GetObject<global::Com.Pelteno.Softwarekeyjsevaluator.Interfaces.IJsCallback> (native_p1, JniHandleOwnership.DoNotTransfer);
+			__this.Evaluate (p0, p1);
+		}
+#pragma warning restore 0169
+
+		IntPtr id_evaluate_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_;
+		public unsafe void Evaluate (string p0, global::Com.Pelteno.Softwarekeyjsevaluator.Interfaces.IJsCallback p1)
+		{
+			if (id_evaluate_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_ == IntPtr.Zero)
+				id_evaluate_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_ = JNIEnv.GetMethodID (class_ref, "evaluate", "(Ljava/lang/String;Lcom/pelteno/softwarekeyjsevaluator/interfaces/JsCallback;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			JNIEnv.CallVoidMethod (Handle, id_evaluate_Ljava_lang_String_Lcom_pelteno_softwarekeyjsevaluator_interfaces_JsCallback_, new JValue (native_p0), new JValue (p1));
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
+
+	}
+}
+
+namespace Com.Pelteno.Softwarekeyjsevaluator.Interfaces {
+	[global::Android.Runtime.Register ("com/pelteno/softwarekeyjsevaluator/interfaces/WebViewWrapperInterface", DoNotGenerateAcw=true)]
+	internal class IWebViewWrapperInterfaceInvoker : global::Java.Lang.Object, IWebViewWrapperInterface {
+
+		static IntPtr java_class_ref = JNIEnv.FindClass ("com/pelteno/softwarekeyjsevaluator/interfaces/WebViewWrapperInterface");
+
+		IntPtr class_ref;
+
+		public static new IWebViewWrapperInterface GetObject (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return global::Java.Lang.Object.GetObject<IWebViewWrapperInterface> (handle, transfer);
+		}
+
+		static IntPtr Validate (IntPtr handle)
+		{
+			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+						JNIEnv.GetClassNameFromInstance (handle), "com.pelteno.softwarekeyjsevaluator.interfaces.WebViewWrapperInterface"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		public IWebViewWrapperInterfaceInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
+			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
+			JNIEnv.DeleteLocalRef (local_ref);
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return this.class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (IWebViewWrapperInterfaceInvoker); }
+		}
+
+		static Delegate cb_loadJavaScript_Ljava_lang_String_;
+#pragma warning disable 0169
+		static Delegate GetLoadJavaScript_Ljava_lang_String_Handler ()
+		{
+			if (cb_loadJavaScript_Ljava_lang_String_ == null)
+				cb_loadJavaScript_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_LoadJavaScript_Ljava_lang_String_);
+			return cb_loadJavaScript_Ljava_lang_String_;
+		}
+
+		static void n_LoadJavaScript_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			global::Com.Pelteno.Softwarekeyjsevaluator.Interfaces.IWebViewWrapperInterface __this = global::Java.Lang.Object.GetObject<global::Com.Pelteno.Softwarekeyjsevaluator.Interfaces.IWebViewWrapperInterface> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.LoadJavaScript (p0);
+		}
+#pragma warning restore 0169
+
+		IntPtr id_loadJavaScript_Ljava_lang_String_;
+		public unsafe void LoadJavaScript (string p0)
+		{
+			if (id_loadJavaScript_Ljava_lang_String_ == IntPtr.Zero)
+				id_loadJavaScript_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "loadJavaScript", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			JNIEnv.CallVoidMethod (Handle, id_loadJavaScript_Ljava_lang_String_, new JValue (native_p0));
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
+
+	}
+
+}
+#pragma warning restore 1591
