@@ -1,0 +1,5 @@
+package com.pelteno.softwarekeyjsevaluator.interfaces;
+
+public interface JsCallback {
+    void onResult(String value);
+}

@@ -1,0 +1,5 @@
+package com.pelteno.softwarekeyjsevaluator.interfaces;
+
+public interface WebViewWrapperInterface {
+    void loadJavaScript(String javascript);
+}
