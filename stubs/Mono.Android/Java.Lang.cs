@@ -11,7 +11,8 @@ namespace Java.Lang {
 
 	[Register ("java/lang/Object", DoNotGenerateAcw = true)]
 	public class Object : IJavaObject {
-		// Each C# object with a Java side, by the identity hash code of that Java object.
+		// Each C# object with a Java side, by the identity hash code of that Java object; held until disposed,
+		// since Java may still call a caller's object that C# no longer references.
 		static readonly Dictionary<int, List<Object>> peers = new Dictionary<int, List<Object>> ();
 		static IntPtr java_class_ref;
 		int identity;
