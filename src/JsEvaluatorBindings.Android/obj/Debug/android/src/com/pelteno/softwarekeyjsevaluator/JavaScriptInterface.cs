@@ -30,23 +30,20 @@ namespace Com.Pelteno.Softwarekeyjsevaluator {
 			if (Handle != IntPtr.Zero)
 				return;
 
-			try {
-				if (GetType () != typeof (JavaScriptInterface)) {
-					SetHandle (
-							JNIEnv.StartCreateInstance (GetType (), "(Lcom/pelteno/softwarekeyjsevaluator/interfaces/CallJavaResultInterface;)V", new JValue (p0)),
-							JniHandleOwnership.TransferLocalRef);
-					JNIEnv.FinishCreateInstance (Handle, "(Lcom/pelteno/softwarekeyjsevaluator/interfaces/CallJavaResultInterface;)V", new JValue (p0));
-					return;
-				}
-
-				if (id_ctor_Lcom_pelteno_softwarekeyjsevaluator_interfaces_CallJavaResultInterface_ == IntPtr.Zero)
-					id_ctor_Lcom_pelteno_softwarekeyjsevaluator_interfaces_CallJavaResultInterface_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/pelteno/softwarekeyjsevaluator/interfaces/CallJavaResultInterface;)V");
+			if (GetType () != typeof (JavaScriptInterface)) {
 				SetHandle (
-						JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_pelteno_softwarekeyjsevaluator_interfaces_CallJavaResultInterface_, new JValue (p0)),
+						JNIEnv.StartCreateInstance (GetType (), "(Lcom/pelteno/softwarekeyjsevaluator/interfaces/CallJavaResultInterface;)V", new JValue (p0)),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_pelteno_softwarekeyjsevaluator_interfaces_CallJavaResultInterface_, new JValue (p0));
-			} finally {
+				JNIEnv.FinishCreateInstance (Handle, "(Lcom/pelteno/softwarekeyjsevaluator/interfaces/CallJavaResultInterface;)V", new JValue (p0));
+				return;
 			}
+
+			if (id_ctor_Lcom_pelteno_softwarekeyjsevaluator_interfaces_CallJavaResultInterface_ == IntPtr.Zero)
+				id_ctor_Lcom_pelteno_softwarekeyjsevaluator_interfaces_CallJavaResultInterface_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/pelteno/softwarekeyjsevaluator/interfaces/CallJavaResultInterface;)V");
+			SetHandle (
+					JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_pelteno_softwarekeyjsevaluator_interfaces_CallJavaResultInterface_, new JValue (p0)),
+					JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_pelteno_softwarekeyjsevaluator_interfaces_CallJavaResultInterface_, new JValue (p0));
 		}
 
 		static Delegate cb_returnResultToJava_Ljava_lang_String_I;

@@ -55,11 +55,7 @@ namespace Com.Pelteno.Softwarekeyjsevaluator {
 		{
 			if (id_paramToString_Ljava_lang_Object_ == IntPtr.Zero)
 				id_paramToString_Ljava_lang_Object_ = JNIEnv.GetStaticMethodID (class_ref, "paramToString", "(Ljava/lang/Object;)Ljava/lang/String;");
-			try {
-				var __z = JNIEnv.CallStaticObjectMethod  (class_ref, id_paramToString_Ljava_lang_Object_, new JValue[] { new JValue (p0) });
-				return JNIEnv.GetString (__z, JniHandleOwnership.TransferLocalRef);
-			} finally {
-			}
+			return JNIEnv.GetString (JNIEnv.CallStaticObjectMethod  (class_ref, id_paramToString_Ljava_lang_Object_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static IntPtr id_toString_Ljava_lang_String_arrayLjava_lang_Object_;
@@ -71,17 +67,13 @@ namespace Com.Pelteno.Softwarekeyjsevaluator {
 				id_toString_Ljava_lang_String_arrayLjava_lang_Object_ = JNIEnv.GetStaticMethodID (class_ref, "toString", "(Ljava/lang/String;[Ljava/lang/Object;)Ljava/lang/String;");
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			IntPtr native_p1 = JNIEnv.NewArray (p1);
-			try {
-				var __z = JNIEnv.CallStaticObjectMethod  (class_ref, id_toString_Ljava_lang_String_arrayLjava_lang_Object_, new JValue[] { new JValue (native_p0), new JValue (native_p1) });
-				var __rsval = JNIEnv.GetString (__z, JniHandleOwnership.TransferLocalRef);
-				JNIEnv.DeleteLocalRef (native_p0);
-				if (p1 != null) {
-					JNIEnv.CopyArray (native_p1, p1);
-					JNIEnv.DeleteLocalRef (native_p1);
-				}
-				return __rsval;
-			} finally {
+			var __rsval = JNIEnv.GetString (JNIEnv.CallStaticObjectMethod  (class_ref, id_toString_Ljava_lang_String_arrayLjava_lang_Object_, new JValue (native_p0), new JValue (native_p1)), JniHandleOwnership.TransferLocalRef);
+			JNIEnv.DeleteLocalRef (native_p0);
+			if (p1 != null) {
+				JNIEnv.CopyArray (native_p1, p1);
+				JNIEnv.DeleteLocalRef (native_p1);
 			}
+			return __rsval;
 		}
 	}
 }
